@@ -233,7 +233,7 @@ public class Scene4 : MonoBehaviour {
 	//Cup 2 drop
 	public void spoon_Dragging_step_cup_2(){
 		
-		GameObject.Find("Spoon_2").transform.position = new Vector2(-2.9f,-0.6f);
+		GameObject.Find("Spoon_2").transform.position = new Vector2(-2.9f,-0.98f);
 		iTween.RotateTo(GameObject.Find ("Spoon_2"), iTween.Hash("z", 79f,"time", 1f)); 
 		
 		GameObject.Find("Spoon_anm_2").GetComponent<tk2dSpriteAnimator>().Play();

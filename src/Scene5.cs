@@ -327,12 +327,19 @@ public class Scene5 : MonoBehaviour {
 				GameObject.Find("tray_items").transform.localPosition = new Vector2(-0.62f,-1.43f);
 				iTween.MoveTo(GameObject.Find("order"),iTween.Hash("x", -8.65f,"y",2.65f,"time",1.5f,"easetype",iTween.EaseType.linear ));
 				iTween.MoveTo(GameObject.Find("Custm"),iTween.Hash("x", -8.65f,"y",0.2f,"time",1.5f,"easetype",iTween.EaseType.linear));
-				// In this wrong-order branch the ingredient colliders stay on, unlike in the other
-				// blocks, so ingredients can still be picked while the retry popup shows.
 				GameManager.Instance.b_cup_cake_deliverd_to_custmr = false;
 				GameManager.Instance.i_custmr_counter = 3;
 				iTween.ScaleTo(GameObject.Find("retry_popup"),iTween.Hash("scale",new Vector3(1f,1f,1f),"time",2f));
 				iTween.ScaleTo(GameObject.Find("replay"),iTween.Hash("scale",new Vector3(1.1f,1.1f,1f),"time",0.5f,"looptype",iTween.LoopType.pingPong));
+				for(int i=1;i<=6;i++)
+				{
+					GameObject.Find("cake_"+i).GetComponent<BoxCollider>().enabled = false;
+					GameObject.Find("cream_"+i).GetComponent<BoxCollider>().enabled = false;
+					GameObject.Find("deco_"+i).GetComponent<BoxCollider>().enabled = false;
+				}
+				GameObject.Find("cake_7").GetComponent<BoxCollider>().enabled = false;
+				GameObject.Find("cake_8").GetComponent<BoxCollider>().enabled = false;
+				GameObject.Find("cake_9").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("oh-no").GetComponent<AudioSource>().Play();
 			}
 		}

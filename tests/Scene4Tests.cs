@@ -26,6 +26,8 @@ public class Scene4Tests
         Assert.Contains("cup 1", Play.More("drag Spoon_1 -2 0", "wait 3.1"));
         Assert.Equal(2, GameManager.Instance.i_rect_bowl_val_check);
         Assert.False(GameManager.Instance.b_rect_cup_1_check);
+        Assert.Contains("Spoon_2 at (-2.9, -0.98, 0)", Play.More("drag Spoon_2 3 -0.6", "drag Spoon_2 0 0", "show Spoon_2"));
+        Play.More("wait 3.1");
         Play.Spoons();
         Assert.Equal(8, GameManager.Instance.i_count_items_for_mold);
         Assert.Equal(16, GameManager.Instance.i_rect_bowl_val_check);

@@ -38,7 +38,7 @@ public class Scene5Tests
     [Fact]
     public void AWrongOrderBringsTheRetryPopup()
     {
-        foreach (int right in new[] { 0 })
+        foreach (int right in new[] { 0, 3 })
         {
             Play.Scene("Scene5", "wait 3.2");
             for (int i = 0; i < right; i++)
@@ -55,7 +55,7 @@ public class Scene5Tests
             Play.More("wait 5");
             Assert.Contains("scale (1, 1, 1)", Play.Show("retry_popup"));
             Assert.StartsWith("Custm at (-8.65, 0.2, 0)", Play.Show("Custm"));
-            Assert.Contains("load level Scene5", Play.More("tap replay play_again"));
+            Assert.Contains("load level Scene5", Play.More("tap replay play_again", "wait 0.1"));
             Assert.Equal(0, GameManager.Instance.i_custmr_counter);
         }
     }
