@@ -31,7 +31,7 @@ public class ButtonTests
     [Fact]
     public void ResumeUnlocksTheTrayOnlyWhenAllEightCupsAreFilled()
     {
-        Play.Scene("Scene4", "tap pause pause_game", "tap p_rsume resume_game");
+        Play.Scene("Scene4", "wait 0.1", "tap pause pause_game", "tap p_rsume resume_game");
         Assert.Contains("collider off", Play.Show("mold"));
         Play.Cups();
         Play.Spoons();
