@@ -28,6 +28,7 @@ public class Scene5Tests
         Assert.Contains("collider off", Play.Show("cake_1"));
         Assert.Contains("custmr order cake,cream,decoration", Play.More("wait 5"));
         Assert.Contains("sprite cake-" + GameManager.Instance.i_is_get_cake_cus_int + " ", Play.Show("cake_cus"));
+        Assert.Contains("sprite customer-" + GameManager.Instance.i_is_get_cus_int + " ", Play.Show("Custm"));
         Assert.Contains("collider on", Play.Show("cake_1"));
         for (int i = 2; i <= 9; i++) Assert.Contains("Customer counter : " + i, Play.Serve(true) + Play.More("wait 5"));
         Assert.Contains("congrats", Play.Serve(true));
