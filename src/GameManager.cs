@@ -13,7 +13,7 @@ public class GameManager
     public int i_items_draged;
 
     // Scene4: spoon_drag counts the filled cups and raises b_mold; the bowl value is 2n-2 while
-    // spoon n waits to fill, and b_rect_cup_n_check holds while spoon n is full.
+    // spoon n waits to fill, and b_rect_cup_n_check is raised when spoon n fills.
     public int i_count_items_for_mold;
     public bool b_mold;
     public int i_rect_bowl_val_check;
