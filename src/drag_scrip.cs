@@ -25,18 +25,19 @@ public class drag_scrip : MonoBehaviour
 
     void OnMouseDown()
     {
-        Follow();
+        Follow(transform);
     }
 
     void OnMouseDrag()
     {
-        Follow();
+        Follow(transform);
     }
 
-    void Follow()
+    /// <summary>Puts the dragged object under the mouse; spoon_drag moves its spoons with it too.</summary>
+    internal static void Follow(Transform dragged)
     {
         Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        transform.position = new Vector3(point.x, point.y, transform.position.z);
+        dragged.position = new Vector3(point.x, point.y, dragged.position.z);
     }
 
     void OnMouseUp()

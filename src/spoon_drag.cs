@@ -10,18 +10,12 @@ public class spoon_drag : MonoBehaviour
 
     void OnMouseDown()
     {
-        Follow();
+        drag_scrip.Follow(transform);
     }
 
     void OnMouseDrag()
     {
-        Follow();
-    }
-
-    void Follow()
-    {
-        Vector3 point = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        transform.position = new Vector3(point.x, point.y, transform.position.z);
+        drag_scrip.Follow(transform);
     }
 
     void OnMouseUp()
