@@ -304,6 +304,7 @@ namespace UnityEngine
             behaviours.Clear();
             routines.Clear();
             LevelLoader(level);
+            StartNew();
         }
 
         public static void Run(float seconds)
@@ -315,11 +316,7 @@ namespace UnityEngine
         {
             frame++;
             now += Step;
-            foreach (MonoBehaviour b in behaviours.ToList().Where(b => !b.started && Live(b)))
-            {
-                b.started = true;
-                b.Method("Start")?.Invoke(b, null);
-            }
+            StartNew();
             foreach (MonoBehaviour b in behaviours.ToList().Where(b => b.started && Live(b))) b.Method("Update")?.Invoke(b, null);
             foreach (Routine r in routines.ToList())
             {
@@ -353,6 +350,15 @@ namespace UnityEngine
             Input.held = key;
             Frame();
             Input.held = null;
+        }
+
+        static void StartNew()
+        {
+            foreach (MonoBehaviour b in behaviours.ToList().Where(b => !b.started && Live(b)))
+            {
+                b.started = true;
+                b.Method("Start")?.Invoke(b, null);
+            }
         }
 
         static bool Live(MonoBehaviour b) => b.enabled && !b.destroyed && b.gameObject.Active;

@@ -20,10 +20,11 @@ public class ButtonTests
     [Fact]
     public void Scene5PauseTurnsTheIngredientsOffUntilResume()
     {
-        string paused = Play.Scene("Scene5", "wait 0.1", "tap pause pause_game", "wait 3.2");
+        string paused = Play.Scene("Scene5", "tap pause pause_game", "wait 3.2");
         Assert.Contains("\n1\n", paused);
         Assert.Contains("3\nCake Orderd 1 True", paused);
         Assert.Contains("collider off", Play.Show("cake_1"));
+        Assert.Contains("nothing took the tap on cake_1", Play.More("tap cake_1 change_cake 1"));
         Assert.Contains("2\n", Play.More("tap p_rsume resume_game"));
         Assert.Contains("collider on", Play.Show("deco_6"));
     }
