@@ -274,7 +274,8 @@ namespace UnityEngine
     /// <summary>
     /// The Unity player's frame loop, driven by the host. A frame: Start on the behaviours that
     /// have not started, Update on the enabled ones, then the coroutines whose wait is over; a
-    /// level load asked for during the frame then replaces the scene through LevelLoader.
+    /// level load asked for during the frame then replaces the scene through LevelLoader, and the
+    /// new scene's behaviours start at once, before the next input.
     /// </summary>
     public static class Engine
     {

@@ -32,7 +32,7 @@ public class ButtonTests
     [Fact]
     public void ResumeUnlocksTheTrayOnlyWhenAllEightCupsAreFilled()
     {
-        Play.Scene("Scene4", "wait 0.1", "tap pause pause_game", "tap p_rsume resume_game");
+        Play.Scene("Scene4", "tap pause pause_game", "tap p_rsume resume_game");
         Assert.Contains("collider off", Play.Show("mold"));
         Play.Cups();
         Play.Spoons();
@@ -68,7 +68,7 @@ public class ButtonTests
         Assert.Equal(home == "go_to_home", left.Contains("load level scene1"));
         Assert.Contains("scene1 is not part of this project", left + Play.More("wait 1.1"));
         Assert.Contains("load level " + before, Play.Scene(scene, "tap pause pause_game", "tap p_back go_back"));
-        string replay = Play.Scene(scene, "tap pause pause_game", "tap p_rply play_again", "wait 0.1");
+        string replay = Play.Scene(scene, "tap pause pause_game", "tap p_rply play_again");
         Assert.Contains("load level " + scene, replay, System.StringComparison.OrdinalIgnoreCase);
         Assert.Contains("sprite none collider off", Play.Show("p_popup"));
     }

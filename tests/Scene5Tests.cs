@@ -56,7 +56,7 @@ public class Scene5Tests
             Play.More("wait 5");
             Assert.Contains("scale (1, 1, 1)", Play.Show("retry_popup"));
             Assert.StartsWith("Custm at (-8.65, 0.2, 0)", Play.Show("Custm"));
-            Assert.Contains("load level Scene5", Play.More("tap replay play_again", "wait 0.1"));
+            Assert.Contains("load level Scene5", Play.More("tap replay play_again"));
             Assert.Equal(0, GameManager.Instance.i_custmr_counter);
         }
     }
