@@ -147,7 +147,7 @@ public static class Player
                 Tap(words);
                 break;
             case "key":
-                Engine.Key(Enum.Parse<KeyCode>(words[1]));
+                Engine.Key(Enum.Parse<KeyCode>(words[1]), words.Length > 2 ? int.Parse(words[2]) : 1);
                 break;
             case "show":
                 Console.WriteLine(Show(words[1]));

@@ -53,9 +53,8 @@ public class Scene2 : MonoBehaviour {
         iTween.ShakeRotation(GameObject.Find("sugar_r"), iTween.Hash("amount", new Vector3(7f, 5f, 8f), "time", 3f, "delay", 2f, "looptype", iTween.LoopType.loop));
     }
     void Update() {
-        // GetKey is true on every frame the key is held, so this block can run on more than one
-        // frame before the level changes.
-        if (Input.GetKey(KeyCode.Escape)) {
+        // GetKeyDown is true only on the frame the key goes down, so holding it toggles once.
+        if (Input.GetKeyDown(KeyCode.Escape)) {
             Application.LoadLevel("Scene1");
             Object.Destroy(GameObject.Find("bg_snd"));
             // This toggles the stored flag. A stored 1 becomes 2, and anything else, including the

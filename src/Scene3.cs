@@ -27,9 +27,8 @@ public class Scene3 : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		// GetKey stays true on every frame the key is held, so this block can run more than once
-		// before the new level replaces the scene.
-		if (Input.GetKey(KeyCode.Escape))
+		// GetKeyDown is true only on the frame the key goes down, so holding it toggles once.
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			// LoadLevel does not stop this method, so the PlayerPrefs write below still happens on
 			// this frame.

@@ -32,9 +32,8 @@ public class Scene4 : MonoBehaviour {
 	
 	void Update() {
 		
-		// GetKey stays true on every frame the key is held, so this block can run more than once
-		// before the level change takes effect.
-		if(Input.GetKey(KeyCode.Escape)){
+		// GetKeyDown is true only on the frame the key goes down, so holding it toggles once.
+		if(Input.GetKeyDown(KeyCode.Escape)){
 			Application.LoadLevel("Scene3");
 			
 			// Each pass flips "Value" between 1 and 2, and a missing key (default 0) becomes 1.

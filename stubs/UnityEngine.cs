@@ -222,10 +222,12 @@ namespace UnityEngine
     public static class Input
     {
         internal static KeyCode? held;
+        internal static bool down;
 
         public static Vector3 mousePosition { get; internal set; }
 
-        public static bool GetKey(KeyCode key) => held == key;
+        /// <summary>Only on the frame the key goes down.</summary>
+        public static bool GetKeyDown(KeyCode key) => down && held == key;
     }
 
     /// <summary>A level load takes effect after the current frame.</summary>
@@ -345,11 +347,15 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>Holds the key for one frame.</summary>
-        public static void Key(KeyCode key)
+        /// <summary>Holds the key for that many frames.</summary>
+        public static void Key(KeyCode key, int frames)
         {
             Input.held = key;
-            Frame();
+            for (int i = 0; i < frames; i++)
+            {
+                Input.down = i == 0;
+                Frame();
+            }
             Input.held = null;
         }
 

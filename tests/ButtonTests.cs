@@ -82,7 +82,7 @@ public class ButtonTests
         int value = PlayerPrefs.GetInt("Value", 0);
         Assert.Contains("load level " + before, Play.Scene(scene, "key Escape"));
         Assert.Equal(value == 1 ? 2 : 1, PlayerPrefs.GetInt("Value", 0));
-        Play.Scene(scene, "key Escape");
+        Play.Scene(scene, "key Escape 2");
         Assert.Equal(value == 1 ? 1 : 2, PlayerPrefs.GetInt("Value", 0));
     }
 }
