@@ -787,9 +787,10 @@ public class Scene4 : MonoBehaviour {
 		GameObject.Find ("p_rply").GetComponent<tk2dSprite> ().SetSprite ("EmptyObj");
 		GameObject.Find ("p_back").GetComponent<tk2dSprite> ().SetSprite ("EmptyObj");
 		
-		// Resuming re-enables all cups and spoons, including ones already placed or used.
+		// Resuming re-enables the spoons, and the cups up to the next one to place: cup 1, and each
+		// cup whose one before is already in the tray, as before the pause.
 		for (int i=1; i<=8; i++) {
-			GameObject.Find ("cup" + i).GetComponent<BoxCollider> ().enabled = true;
+			GameObject.Find ("cup" + i).GetComponent<BoxCollider> ().enabled = i == 1 || GameObject.Find ("cup" + (i - 1)).transform.parent == GameObject.Find ("mold").transform;
 			GameObject.Find ("Spoon_" + i).GetComponent<BoxCollider> ().enabled = true;
 		}
 		

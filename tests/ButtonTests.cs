@@ -34,6 +34,7 @@ public class ButtonTests
     {
         Play.Scene("Scene4", "tap pause pause_game", "tap p_rsume resume_game");
         Assert.Contains("collider off", Play.Show("mold"));
+        Assert.Contains("collider off", Play.Show("cup2"));
         Play.Cups();
         Play.Spoons();
         Play.More("tap pause pause_game");
