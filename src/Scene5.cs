@@ -1101,8 +1101,13 @@ public class Scene5 : MonoBehaviour {
 		GameObject.Find("popup").GetComponent<tk2dSprite>().SetSprite("EmptyObj");
 		// A 0.001s tween acts as an instant hide of the board.
 		iTween.ScaleTo(GameObject.Find("board"),iTween.Hash("scale",new Vector3(0,0,0),"time",0.001f));
-		GameObject.Find("Custm").GetComponent<tk2dSprite>().SetSprite("EmptyObj");
-		GameObject.Find("Custm").transform.localPosition = new Vector2(8.09f,2.64f);
+		// If the customer's own callback came first, the next customer already waits at x 8.09
+		// and is left as it is.
+		if(GameObject.Find("Custm").transform.localPosition.x != 8.09f)
+		{
+			GameObject.Find("Custm").GetComponent<tk2dSprite>().SetSprite("EmptyObj");
+			GameObject.Find("Custm").transform.localPosition = new Vector2(8.09f,2.64f);
+		}
 		StartCoroutine("move_both");
 		Debug.Log("Done");
 	}

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class Scene5Tests
@@ -23,6 +24,10 @@ public class Scene5Tests
     {
         Play.Scene("Scene5", "wait 3.2");
         Assert.Contains("Customer counter : 1", Play.Serve(true));
+        // The customer's leave ends a frame before the board's.
+        GameObject.Find("order").GetComponent<iTween>().enabled = false;
+        Play.More("wait 0.02");
+        GameObject.Find("order").GetComponent<iTween>().enabled = true;
         Assert.Contains("sprite thank-you", Play.Show("popup"));
         Assert.Contains("sprite EmptyObj", Play.Show("life_1"));
         Assert.Contains("collider off", Play.Show("cake_1"));
