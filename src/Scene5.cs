@@ -388,6 +388,9 @@ public class Scene5 : MonoBehaviour {
 				GameObject.Find("cake_8").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("cake_9").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("good_job_cmplt").GetComponent<AudioSource>().Play();
+				// next_1 moves on screen on the fifth correct delivery. It is turned off again
+				// after the tenth correct order.
+				iTween.MoveTo(GameObject.Find("next_1"),iTween.Hash("x", 3.7f,"y",1.8f,"time",1f,"easetype",iTween.EaseType.easeInOutBack));
 			}
 			else
 			{
@@ -418,10 +421,6 @@ public class Scene5 : MonoBehaviour {
 				GameObject.Find("cake_9").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("oh-no").GetComponent<AudioSource>().Play();
 			}
-			// This tween runs after either branch of the fifth-customer check, so next_1 moves on
-			// screen on the fifth delivery whether or not it was correct. It is turned off again
-			// after the tenth correct order.
-			iTween.MoveTo(GameObject.Find("next_1"),iTween.Hash("x", 3.7f,"y",1.8f,"time",1f,"easetype",iTween.EaseType.easeInOutBack));
 		}
 		if( GameManager.Instance.b_cup_cake_deliverd_to_custmr && GameManager.Instance.i_custmr_counter == 5)				// Nxt cutmr 6
 		{
@@ -796,8 +795,8 @@ public class Scene5 : MonoBehaviour {
 			GameManager.Instance.b_cutmr_Reached = false;
 		}
 
-		// On resume, ingredients are picked again only if an order has been made. b_cake_order is
-		// never cleared in this class, so this is true for every customer after the first order.
+		// On resume, ingredients are picked again only while an order is on the board: b_cake_order
+		// is set when the order is shown and cleared when the tray is delivered.
 		// b_resume is cleared so it runs once for each resume.
 		if(GameManager.Instance.b_cake_order && GameManager.Instance.b_resume)
 		{
@@ -908,7 +907,7 @@ public class Scene5 : MonoBehaviour {
 		//      cake changing required //
 		GameManager.Instance.b_cake_order = true;
 		// b_cake_order1 is read and cleared by the pause check in Update. b_cake_order stays set
-		// and gates the resume check.
+		// until the delivery and gates the resume check.
 		GameManager.Instance.b_cake_order1 = true;
 		
 	}
@@ -1081,6 +1080,7 @@ public class Scene5 : MonoBehaviour {
 	{
 		// World position is set here, while the other tray resets use localPosition.
 		GameObject.Find("tray_items").transform.position = new Vector2(0.26f,1.21f);
+		GameManager.Instance.b_cake_order = false;
 		Debug.Log("delivring");
 		StartCoroutine("delivering_order");
 	}
