@@ -221,13 +221,12 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static KeyCode? held;
-        internal static bool down;
+        internal static KeyCode? down;
 
         public static Vector3 mousePosition { get; internal set; }
 
         /// <summary>Only on the frame the key goes down.</summary>
-        public static bool GetKeyDown(KeyCode key) => down && held == key;
+        public static bool GetKeyDown(KeyCode key) => down == key;
     }
 
     /// <summary>A level load takes effect after the current frame.</summary>
@@ -347,16 +346,15 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>Holds the key for that many frames.</summary>
+        /// <summary>Holds the key for that many frames; it goes down on the first.</summary>
         public static void Key(KeyCode key, int frames)
         {
-            Input.held = key;
+            Input.down = key;
             for (int i = 0; i < frames; i++)
             {
-                Input.down = i == 0;
                 Frame();
+                Input.down = null;
             }
-            Input.held = null;
         }
 
         static void StartNew()
